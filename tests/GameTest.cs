@@ -20,13 +20,7 @@ public abstract class GameTest
 	}
 
 	/// <summary>A scene object with the given components, added in order.</summary>
-	protected static GameObject Make (string name, params Type[] components)
-	{
-		var go = new GameObject (name);
-		foreach (var type in components)
-			go.AddComponent (type);
-		return go;
-	}
+	protected static GameObject Make (string name, params Type[] components) => LevelScene.Make (name, "Untagged", components);
 
 	protected static string Label (GameObject go) => go.GetComponent<UnityEngine.UI.Text> ().text;
 }
