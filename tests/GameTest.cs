@@ -1,5 +1,7 @@
 using System;
-using System.Linq;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
@@ -11,12 +13,24 @@ using Xunit;
 /// </summary>
 public abstract class GameTest
 {
+	static readonly Dictionary<FieldInfo, object> firstValues = new Dictionary<FieldInfo, object> ();
+
+	static GameTest ()
+	{
+		foreach (var type in typeof(main).Assembly.GetTypes ()) {
+			RuntimeHelpers.RunClassConstructor (type.TypeHandle);
+			foreach (var field in type.GetFields (BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				if (!field.IsLiteral && !field.IsInitOnly)
+					firstValues[field] = field.GetValue (null);
+		}
+	}
+
 	protected GameTest ()
 	{
 		Engine.Reset ();
 		UnityEngine.Random.InitState (7);
-		foreach (var type in typeof(main).Assembly.GetTypes ())
-			type.TypeInitializer?.Invoke (null, null);
+		foreach (var (field, value) in firstValues)
+			field.SetValue (null, value);
 	}
 
 	/// <summary>A scene object with the given components, added in order.</summary>
