@@ -124,10 +124,10 @@ public class eggfloat : MonoBehaviour
 				menu321GoText._321TextSize=menu321GoText._321FontSize40;
 				menu321GoText._321GotextStr="Ooo! Stink-Egg!";
 				
-				// Uses the shrink-egg first flag, so the hint shows only before any shrink egg was
-				// taken.
-				if(main._eggShrinkFirst==true)
+				if(main._eggStinkFirst==true)
 					menu321GoText._321GotextStr="Avoid the Stink-Eggs!";
+				
+				main._eggStinkFirst=false;
 
 				menu321GoText._321Update=true;
 				menu321GoText._321Fader=true;
