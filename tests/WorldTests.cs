@@ -120,4 +120,166 @@ public class WorldTests : GameTest
 		Assert.All (hearts, heart => Assert.True (((jellyHeart)heart).renderer.material.color.a < 1));
 		Assert.True (Count ("heart(Clone)") < 10);
 	}
+
+	[Fact]
+	public void HazardsAndMovingPartsActEachFrame ()
+	{
+		Application.LoadLevel ("Levela05");
+		var pod = LevelScene.Make ("divingbell", "divingbell", typeof(Rigidbody2D), typeof(Collider2D));
+		pod.transform.position = new Vector3 (1, 0);
+		pod.rigidbody2D.gravityScale = 0;
+		var boulder = Make ("boulder", typeof(Rigidbody2D), typeof(Renderer), typeof(AudioSource), typeof(boulderjv2));
+		boulder.transform.position = new Vector3 (1, 2);
+		boulder.rigidbody2D.gravityScale = 0;
+		var sheet = Make ("lavaSheet", typeof(Renderer), typeof(lavaSheetjv));
+		sheet.GetComponent<lavaSheetjv> ()._lavaSheetReset = 0;
+		var ball = Engine.Prefab ("lavaBall");
+		foreach (var part in new[] { typeof(Rigidbody2D), typeof(Renderer), typeof(AudioSource), typeof(lavaBallPrefabjv) })
+			ball.AddComponent (part);
+		ball.rigidbody2D.gravityScale = 0;
+		var spawner = Make ("lavaSpawner", typeof(lavaballObjectjv)).GetComponent<lavaballObjectjv> ();
+		spawner._lavaball = ball.transform;
+		spawner._randomBlast = 1;
+		spawner._vector3Y = -3;
+		var swirl = Make ("swirl", typeof(iceswirl));
+		swirl.transform.localScale = new Vector3 (10, 10, 1);
+		var slide = Make ("slide", typeof(AudioSource), typeof(cavernSlidePiece)).GetComponent<cavernSlidePiece> ();
+		(slide._delay, slide._XUpperLimit, slide._XLowerLimit) = (2, 0.01f, -1);
+		var rock = Make ("rock", typeof(Rigidbody2D), typeof(Collider2D), typeof(cavernTriggerjv));
+		rock.rigidbody2D.isKinematic = true;
+		var camera = Make ("mainCamera", typeof(Camera), typeof(camerajv));
+
+		Engine.Frame ();
+		Assert.True (pod.rigidbody2D.velocity.x < 0);
+		Assert.Equal (359, swirl.transform.localEulerAngles.z);
+		Assert.Equal (1, Count ("lavaBall(Clone)"));
+		spawner._randomBlast = 0;
+		Engine.Collide ("OnCollisionEnter2D", boulder, pod, new Vector2 (0, 3));
+		Assert.True (boulder.audio.isPlaying);
+		Assert.Equal (1, boulder.audio.volume);
+		Engine.Trigger ("OnTriggerEnter2D", rock, pod);
+		Assert.True (camerajv._camShake);
+
+		Engine.Frames (3);
+		Assert.Equal (0.01f, slide.transform.position.x);
+		Assert.True (slide.audio.isPlaying);
+		Assert.True (sheet.renderer.material.color.a < 1);
+		var lavaBall = GameObject.Find ("lavaBall(Clone)");
+		Assert.True (lavaBall.audio.isPlaying);
+		Assert.Equal (0.075f, lavaBall.rigidbody2D.gravityScale, 4);
+		Assert.NotEqual (camerajv._camSize, camera.camera.orthographicSize);
+		Engine.Frames (2);
+		Assert.True (slide.transform.position.x < 0.01f);
+
+		Engine.Frames (34);
+		Assert.False (rock.collider2D.enabled || camerajv._camShake);
+		Assert.True (rock.rigidbody2D.isKinematic);
+		Assert.Equal (0, Count ("lavaBall(Clone)"));
+		Engine.Frame ();
+		Assert.False (rock.rigidbody2D.isKinematic);
+		Assert.Equal (-6.5f, boulder.transform.position.y);
+		Assert.True (boulder.renderer.material.color.a > 0.9f);
+		boulder.transform.position = new Vector3 (1, -7);
+		Engine.Frame ();
+		Assert.Equal (new Vector3 (1, 2), boulder.transform.position);
+
+		bellMove._bellPower = true;
+		pod.rigidbody2D.velocity = new Vector2 ();
+		Engine.Frame ();
+		Assert.Equal (0, pod.rigidbody2D.velocity.x);
+	}
+
+	[Fact]
+	public void HelpTriggersShowTheirHintOnceAndTheThumbBobs ()
+	{
+		Application.LoadLevel ("Levela01");
+		var pod = LevelScene.Make ("divingbell", "divingbell", typeof(Collider2D));
+		var thumb = Make ("thumb1", typeof(thumbdown));
+		thumb.transform.position = new Vector3 (0, 1);
+		Make ("thumb2");
+		GameObject Hint (System.Type script) => Make (script.Name, typeof(Rigidbody2D), typeof(Collider2D), script);
+		var thrust = Hint (typeof(helpTriggerThrust1));
+		var buy = Hint (typeof(helptriggerEggBuy));
+		Engine.Frame ();
+		Assert.False (thumb.activeSelf);
+		foreach (var (script, text) in new[] {
+			(typeof(helpTriggerStink), "Stay away from the\ngreen Stink Eggs!"), (typeof(helptriggerChain), "Some Eggers unlock chains!"),
+			(typeof(helptriggerGrass), "Plants will slow you down!"), (typeof(helptriggerLandingPad), "Collect all Eggers\nfor extra gold!") }) {
+			var hint = Hint (script);
+			Engine.Frame ();
+			Engine.Trigger ("OnTriggerEnter2D", hint, pod);
+			Assert.Equal (text, menu321GoText._321GotextStr);
+			Engine.Frame ();
+			Assert.Null (GameObject.Find (script.Name));
+		}
+
+		Engine.Trigger ("OnTriggerEnter2D", buy, pod);
+		Assert.Equal ("Buy Power-Eggs with gold while on the green platform!", menu321GoText._321GotextStr);
+		Assert.Equal (16, buy.transform.position.y);
+		Engine.Trigger ("OnTriggerEnter2D", thrust, pod);
+		Assert.Equal ("Menu button pauses the game and back button exits the level.", menu321GoText._321GotextStr);
+		Assert.Equal (16, thrust.transform.position.y);
+		Assert.True (thumb.activeSelf && helpTriggerThrust1._thumb2.activeSelf);
+		Engine.Frames (20);
+		Assert.Equal (0.8f, thumb.transform.position.y, 4);
+		Engine.Frames (30);
+		Assert.Equal (1, thumb.transform.position.y);
+
+		bellMove._bellfirstLiftOff = true;
+		Engine.Frame ();
+		Assert.False (thumb.activeSelf || helpTriggerThrust1._thumb2.activeSelf);
+		Assert.Null (GameObject.Find ("helpTriggerThrust1"));
+		Assert.Null (GameObject.Find ("helptriggerEggBuy"));
+	}
+
+	[Fact]
+	public void BackgroundBubblesAndLightsFollowRiseAndFlicker ()
+	{
+		var level = new LevelScene ("Levela01");
+		level.pod.rigidbody2D.gravityScale = 0;
+		level.pod.transform.position = new Vector3 (2, -2);
+		var background = Make ("background", typeof(backgroundjv));
+		var mask = Make ("lightMask", typeof(cavernLightMask));
+		var lights = Make ("lights", typeof(Renderer), typeof(cavernlightsjv));
+		lights.transform.position = new Vector3 (3, 3);
+		var particles = Make ("particles", typeof(ParticleSystem), typeof(Renderer), typeof(ParticleLayer));
+		var bubble = Engine.Prefab ("bubble");
+		bubble.AddComponent (typeof(Rigidbody2D)).GetComponent<Rigidbody2D> ().gravityScale = -0.5f;
+		bubble.AddComponent (typeof(bubble));
+		var spawner = Make ("bubbles", typeof(bubbleObjectScript)).GetComponent<bubbleObjectScript> ();
+		(spawner._bubble, spawner._randomBubble, spawner._bubbleMax, spawner._bubbleDelay) = (bubble.transform, 1, 2, 1);
+		Engine.Frame ();
+		level.game.ZoomScreen ();
+		Engine.Frames (3);
+		Assert.Equal (new Vector3 (0.5f, -0.5f), background.transform.position);
+		Assert.Equal (new Vector3 (2, -2), mask.transform.position);
+		Assert.Equal ("cavern", particles.renderer.sortingLayerName);
+		Assert.Equal (new Vector3 (), lights.transform.position);
+		float low = 1, high = 0;
+		for (int i = 0; i < 300; i++) {
+			Engine.Frame ();
+			low = System.Math.Min (low, lights.renderer.material.color.a);
+			high = System.Math.Max (high, lights.renderer.material.color.a);
+		}
+		Assert.InRange (low, -0.011f, 0.5f);
+		Assert.InRange (high, 0.5f, 0.96f);
+
+		var rising = GameObject.Find ("bubble(Clone)");
+		Assert.Equal (2, Count ("bubble(Clone)"));
+		Assert.True (rising.rigidbody2D.velocity.y > 0);
+		rising.transform.position = new Vector3 (0, 7.5f);
+		Engine.Frame ();
+		Assert.Equal (1, Count ("bubble(Clone)"));
+		Assert.Equal (1, bubbleObjectScript._bubbleAmount);
+
+		Application.LoadLevel ("Levela02");
+		var drifting = Make ("jvBubble", typeof(Rigidbody2D), typeof(jvBubble));
+		drifting.rigidbody2D.isKinematic = true;
+		drifting.transform.position = new Vector3 (0, 6);
+		for (int i = 0; i < 100000 && drifting.transform.position.y > 0; i++)
+			Engine.Frame ();
+		Assert.Equal (-5.5f, drifting.transform.position.y);
+		Assert.InRange (drifting.transform.position.x, -2, 2);
+		Assert.InRange (drifting.rigidbody2D.angularDrag, 0, 0.2f);
+	}
 }
