@@ -14,11 +14,9 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None = 0,
 		Escape = 27,
 		P = 112,
 		Q = 113,
-		S = 115,
 		Z = 122,
 		Menu = 319,
 	}

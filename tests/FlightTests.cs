@@ -3,13 +3,6 @@ using Xunit;
 
 public class FlightTests : GameTest
 {
-	static LevelScene Start (string scene = "Levela01")
-	{
-		var level = new LevelScene (scene);
-		Engine.Frame ();
-		return level;
-	}
-
 	static float Tilt (LevelScene level) => level.pod.transform.localEulerAngles.z;
 
 	[Fact]

@@ -36,5 +36,13 @@ public abstract class GameTest
 	/// <summary>A scene object with the given components, added in order.</summary>
 	protected static GameObject Make (string name, params Type[] components) => LevelScene.Make (name, "Untagged", components);
 
+	/// <summary>A level scene, started with one frame.</summary>
+	protected static LevelScene Start (string scene = "Levela01")
+	{
+		var level = new LevelScene (scene);
+		Engine.Frame ();
+		return level;
+	}
+
 	protected static string Label (GameObject go) => go.GetComponent<UnityEngine.UI.Text> ().text;
 }

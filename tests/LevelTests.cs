@@ -3,13 +3,6 @@ using Xunit;
 
 public class LevelTests : GameTest
 {
-	static LevelScene Start (string scene = "Levela01")
-	{
-		var level = new LevelScene (scene);
-		Engine.Frame ();
-		return level;
-	}
-
 	static void LiftOff (LevelScene level)
 	{
 		Engine.Collide ("OnCollisionExit2D", level.pod, level.liftingPad);

@@ -12,8 +12,7 @@ public class WorldTests : GameTest
 	[Fact]
 	public void PodTakesEggersPowerEggsStinkGoldAndTheKeyThatOpensTheChain ()
 	{
-		var level = new LevelScene ("Levela01");
-		Engine.Frame ();
+		var level = Start ();
 		string Take (GameObject egg)
 		{
 			Engine.Trigger ("OnTriggerEnter2D", level.pod, egg);
