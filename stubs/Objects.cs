@@ -98,7 +98,6 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
-		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 		public bool active { get => gameObject.activeSelf; set => gameObject.SetActive (value); }
 
 		public T GetComponent<T> () where T : Component => gameObject.GetComponent<T> ();
@@ -111,8 +110,6 @@ namespace UnityEngine
 		public ParticleSystem particleSystem => gameObject.particleSystem;
 		public AudioSource audio => gameObject.audio;
 		public Camera camera => gameObject.camera;
-
-		public void SendMessage (string methodName, object value) => gameObject.SendMessage (methodName, value);
 	}
 
 	public class Behaviour : Component

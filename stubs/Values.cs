@@ -75,9 +75,7 @@ namespace UnityEngine
 
 		/// <summary>The engine's order: a turn about z, then about x, then about y.</summary>
 		public static Quaternion Euler (Vector3 angles) =>
-			AngleAxis (angles.y, new Vector3 (0, 1, 0)) * AngleAxis (angles.x, new Vector3 (1, 0, 0)) * AngleAxis (angles.z, forward);
-
-		static Vector3 forward => Vector3.forward;
+			AngleAxis (angles.y, new Vector3 (0, 1, 0)) * AngleAxis (angles.x, new Vector3 (1, 0, 0)) * AngleAxis (angles.z, Vector3.forward);
 
 		public Vector3 eulerAngles => new Vector3 (
 			MathF.Asin (Math.Clamp (2 * (w * x - y * z), -1f, 1f)),
