@@ -236,7 +236,7 @@ public class squibjv : MonoBehaviour
 
 	public virtual void  Main ()
 	{
-		// Main is not a Unity callback, so these finds run only if something calls it. Start and
+		// The engine calls Main before Start, so these finds run first. Start and
 		// Update depend on _squib and _squibAnim being set.
 		_squibAnim = (Animator)GetComponent (typeof(Animator));
 		_squib = GameObject.Find ("squib");
