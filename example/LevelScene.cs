@@ -50,8 +50,7 @@ public class LevelScene
 		eggers = Label (typeof(eggam));
 		buyUse = Label (typeof(menuBuyUseEggsText));
 		zoom = Label (typeof(menuZoomText));
-		egger = Make ("eggPointsPrefab", "egg", typeof(Rigidbody2D), typeof(Renderer), typeof(Collider2D), typeof(AudioSource), typeof(eggfloat));
-		egger.rigidbody2D.gravityScale = 0;
+		egger = Egg ("eggPointsPrefab");
 	}
 
 	public static GameObject Make (string name, string tag, params Type[] components)
@@ -60,6 +59,14 @@ public class LevelScene
 		foreach (var type in components)
 			go.AddComponent (type);
 		return go;
+	}
+
+	/// <summary>A floating egg to pick up: an egger, a power egg, gold or a stink egg, by its name.</summary>
+	public static GameObject Egg (string name)
+	{
+		var egg = Make (name, "egg", typeof(Rigidbody2D), typeof(Renderer), typeof(Collider2D), typeof(AudioSource), typeof(eggfloat));
+		egg.rigidbody2D.gravityScale = 0;
+		return egg;
 	}
 
 	/// <summary>A HUD label: its text, two sound sources and its script.</summary>

@@ -18,7 +18,7 @@ public class LandingTests : GameTest
 	{
 		PlayerPrefs.SetInt ("GoldEggs", 10);
 		var level = Level ("Levela01", 4);
-		var jelly = LevelScene.Make ("jelly", "Untagged", typeof(Rigidbody2D), typeof(Collider2D), typeof(Renderer), typeof(Animator), typeof(AudioSource), typeof(enemyChase));
+		var jelly = Make ("jelly", typeof(Rigidbody2D), typeof(Collider2D), typeof(Renderer), typeof(Animator), typeof(AudioSource), typeof(enemyChase));
 		Engine.Trigger ("OnTriggerEnter2D", level.pod, level.egger);
 		for (int i = 0; i < 3; i++)
 			Engine.Trigger ("OnTriggerEnter2D", level.pod, (GameObject)Object.Instantiate (level.egger, new Vector3 (), Quaternion.identity));

@@ -4,9 +4,6 @@ using Xunit;
 
 public class WorldTests : GameTest
 {
-	static GameObject Pickup (string name) =>
-		LevelScene.Make (name, "egg", typeof(Rigidbody2D), typeof(Renderer), typeof(Collider2D), typeof(AudioSource), typeof(eggfloat));
-
 	static int Count (string name) => Object.FindObjectsOfType (typeof(Transform)).Count (t => t.name == name);
 
 	[Fact]
@@ -24,18 +21,18 @@ public class WorldTests : GameTest
 		Engine.Frames (12);
 		Assert.Equal ("1-4", level.eggers.text);
 		Assert.Null (GameObject.Find ("eggPointsPrefab"));
-		Take (Pickup ("eggPointsPrefab"));
-		Take (Pickup ("eggPointsPrefab"));
-		Assert.Equal ("Got all Eggers!", Take (Pickup ("eggPointsPrefab")));
+		Take (LevelScene.Egg ("eggPointsPrefab"));
+		Take (LevelScene.Egg ("eggPointsPrefab"));
+		Assert.Equal ("Got all Eggers!", Take (LevelScene.Egg ("eggPointsPrefab")));
 		Engine.Frame ();
 		Assert.Equal ("4-4", level.eggers.text);
 
-		Assert.Equal ("Avoid the Stink-Eggs!", Take (Pickup ("eggStink")));
-		Assert.Equal ("Ooo! Stink-Egg!", Take (Pickup ("eggStink")));
+		Assert.Equal ("Avoid the Stink-Eggs!", Take (LevelScene.Egg ("eggStink")));
+		Assert.Equal ("Ooo! Stink-Egg!", Take (LevelScene.Egg ("eggStink")));
 		Assert.Equal (0.6f, barDamagejv._damage, 4);
 		Assert.True (bellMove._bellFirstHit);
-		Assert.Equal ("Collect Gold-Eggs to buy more Power-Eggs!", Take (Pickup ("eggGolden")));
-		Assert.Equal ("Got 10 Gold!", Take (Pickup ("eggGolden")));
+		Assert.Equal ("Collect Gold-Eggs to buy more Power-Eggs!", Take (LevelScene.Egg ("eggGolden")));
+		Assert.Equal ("Got 10 Gold!", Take (LevelScene.Egg ("eggGolden")));
 		Assert.Equal (20, main._coinAmount);
 		foreach (var (name, hint, again) in new[] {
 			("eggShrink", "Shrink-Eggs get you through tight spots!", "Got a Shrink-Egg!"),
@@ -43,15 +40,15 @@ public class WorldTests : GameTest
 			("eggForce", "Damage-Eggs protect your pod from crashes!", "Got a Force Field Egg!"),
 			("eggBlast", "Blast-Eggs move away all sorts of debris!", "Got a Sonic Blast Egg!"),
 			("eggPower", "Don't lose any speed with a Power-Egg!", "Got a Power Egg!") }) {
-			Assert.Equal (hint, Take (Pickup (name)));
-			Assert.Equal (again, Take (Pickup (name)));
+			Assert.Equal (hint, Take (LevelScene.Egg (name)));
+			Assert.Equal (again, Take (LevelScene.Egg (name)));
 		}
 		Assert.Equal (new[] { 2, 2, 2, 2, 2 }, new[] { main._eggShrinkAmount, main._eggLavaAmount, main._eggForceAmount, main._eggBlastAmount, main._eggPowerAmount });
 		Engine.Frame ();
 		Assert.Equal ("2", level.lava.text);
 
-		var chainLink = LevelScene.Make ("chain", "Untagged", typeof(Renderer), typeof(AudioSource), typeof(chain));
-		var key = Pickup ("eggPointsPrefab");
+		var chainLink = Make ("chain", typeof(Renderer), typeof(AudioSource), typeof(chain));
+		var key = LevelScene.Egg ("eggPointsPrefab");
 		key.GetComponent<eggfloat> ()._eggHasKeyFlag = true;
 		Take (key);
 		Engine.Frames (2);
