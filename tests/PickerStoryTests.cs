@@ -136,5 +136,11 @@ public class PickerStoryTests : GameTest
 		Assert.Equal ("Tough level ahead! Brace yourself!", TalkBubbleText._bubbletextStr);
 		chicken.TalkUpdate ();
 		Assert.Equal ("Levela08", Application.loadedLevelName);
+
+		PlayerPrefs.SetInt ("saveLockNumber", 11);
+		PlayerPrefs.SetInt ("Eggs in Level 8", 2);
+		Chicken (99);
+		Engine.Frame ();
+		Assert.Equal ("Come on. 90 Eggers left to find! Let's move on!", TalkBubbleText._bubbletextStr);
 	}
 }

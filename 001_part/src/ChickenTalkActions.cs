@@ -27,9 +27,6 @@ public class ChickenTalkActions : MonoBehaviour
 		_audio1 = (AudioSource)acom [0];
 		_audio2 = (AudioSource)acom [1];
 		_audio2.Play ();
-		// TalkUpdate pre-increments the ID, so callers set it one below the first line of a scene
-		// (-1 becomes 0, 19 becomes 20).
-		TalkUpdate ();
 		// Counts saved eggs over levels 0 through _levelTotalAmount inclusive; a key that was
 		// never saved reads as 0.
 		_eggsA = 0;
@@ -37,6 +34,9 @@ public class ChickenTalkActions : MonoBehaviour
 		for (; i < (main._levelTotalAmount + 1); i++) {
 			_eggsA += PlayerPrefs.GetInt ("Eggs in Level " + i);
 		}
+		// TalkUpdate pre-increments the ID, so callers set it one below the first line of a scene
+		// (-1 becomes 0, 19 becomes 20). It runs after the sum, as a skip to line 103 shows it.
+		TalkUpdate ();
 		i = 0;
 		// One egg marker is spawned per egg found, at a random spot in the band x -2..2, y
 		// -4.5..-3.6.
