@@ -26,7 +26,7 @@ public class LandingTests : GameTest
 		Assert.Equal ("landed", bellMove._bellStatus);
 		Assert.Equal ("Landed!", level.banner.text);
 		Engine.Frame ();
-		Assert.Equal ("fading", enemyChase._jellyState);
+		Assert.Equal ("fading", jelly.GetComponent<enemyChase> ()._jellyState);
 		Assert.True (jelly.renderer.material.color.a < 1);
 
 		level.Rest (level.landingPad, 24);

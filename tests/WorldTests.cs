@@ -105,12 +105,15 @@ public class WorldTests : GameTest
 		chase._heart.gameObject.AddComponent (typeof(Rigidbody2D));
 		chase._heart.gameObject.AddComponent (typeof(Renderer));
 		chase._heart.gameObject.AddComponent (typeof(jellyHeart));
+		var waiting = Make ("jelly2", typeof(Rigidbody2D), typeof(Collider2D), typeof(Renderer), typeof(Animator), typeof(AudioSource), typeof(enemyChase));
+		(waiting.rigidbody2D.gravityScale, waiting.transform.position) = (0, new Vector3 (-2, 0));
 		Engine.Frames (3);
-		Assert.Equal ("going at bell", enemyChase._jellyState);
+		Assert.Equal ("going at bell", chase._jellyState);
+		Assert.Equal (new Vector2 (), waiting.rigidbody2D.velocity);
 		Assert.True (jelly.rigidbody2D.velocity.x > 0);
 		Assert.True (jelly.audio.isPlaying);
 		Engine.Frames (300);
-		Assert.True (jelly.GetComponent<Animator> ().GetBool ("movelegs") || enemyChase._jellyState == "seeking bell");
+		Assert.True (jelly.GetComponent<Animator> ().GetBool ("movelegs") || chase._jellyState == "seeking bell");
 		var hearts = Object.FindObjectsOfType (typeof(jellyHeart));
 		Assert.NotEmpty (hearts);
 		Assert.All (hearts, heart => Assert.True (((jellyHeart)heart).renderer.material.color.a < 1));

@@ -30,7 +30,7 @@ public class enemyChase : MonoBehaviour
 	private Quaternion q;
 	private float RotateSpeed =1f;
 	[System.NonSerializedAttribute()]
-	public static string _jellyState = "seeking bell";
+	public string _jellyState = "seeking bell";
 	public virtual void  Start (){
 		// Restores full opacity in case a previous fade left the material transparent.
 		Color tempcolor0 = renderer.material.color;

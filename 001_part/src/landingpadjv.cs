@@ -24,7 +24,7 @@ public virtual void Update () {
 		{
 			_audio1.Play();
 			_landingPadFlagOn = false;
-			enemyChase._jellyState = "fading";
+			foreach (enemyChase jelly in FindObjectsOfType(typeof(enemyChase))) jelly._jellyState = "fading";
 		}
 
  // Red pulses between 0.5 and 1; clamping before reversing keeps it from overshooting the range.
