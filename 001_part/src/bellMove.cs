@@ -878,7 +878,7 @@ public class bellMove : MonoBehaviour
 			{
 			//sfx
 			_audioCrash1.pitch= 1f;
-			_audioCrash2.volume = 1;
+			_audioCrash1.volume = 1;
 			_audioCrash1.Play();
 			
 			//levelstars

@@ -18,9 +18,11 @@ public class menuEggBlastCounter : MonoBehaviour
         {
             return;
         }
-        // Splash Play runs on every frame while the counter is nonzero, so the sound restarts
-        // every frame.
-        _audioSplash.Play();
+        // The splash starts once and is not restarted while it plays.
+        if (_audioSplash.isPlaying == false)
+        {
+            _audioSplash.Play();
+        }
         // Because of CeilToInt, the first tick can come a fraction of a second after the counter
         // is set.
         if (_counterHolder < Mathf.CeilToInt(Time.time))
