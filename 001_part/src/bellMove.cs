@@ -391,9 +391,11 @@ public class bellMove : MonoBehaviour
 				
 			}	
 
-			// Side force is applied here. _dx and _dy may be overwritten by the vertical block
-			// below before the second AddForce.
+			// Side force is applied here, then cleared so the second AddForce adds only the upward
+			// thrust.
 			transform.rigidbody2D.AddForce(new Vector2(_dx,_dy));
+			_dx = 0;
+			_dy = 0;
 	
 			
 			//y input force up
@@ -504,8 +506,7 @@ public class bellMove : MonoBehaviour
 			
 			}
 			
-			// When there is no vertical input, _dx and _dy still hold the side values, so they are
-			// applied again here.
+			// Upward thrust, or nothing when there is no vertical input.
 			transform.rigidbody2D.AddForce(new Vector2(_dx,_dy));
 			
 		}

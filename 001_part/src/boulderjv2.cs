@@ -83,7 +83,7 @@ public class boulderjv2 : MonoBehaviour
 			position.y=_boulderStartY;
 			this.transform.position=position;
 			if(_RandomX==true)
-				_boulderStartX=Random.Range(-2,2);
+				_boulderStartX=Random.Range(-2f,2f);
 		}
 
 	

@@ -57,8 +57,8 @@ public virtual void OnCollisionStay2D (Collision2D coll)
 }
 public virtual void OnCollisionExit2D (Collision2D coll)
 {	
-	// Runs for any collider leaving the pad, not only the diving bell.
-	if (bellMove._bellStatus == "unshrinking" || bellMove._bellStatus == "shrinking") return;
+	// Only the diving bell leaving the pad sets it back to fine.
+	if (coll.gameObject.tag != "divingbell" || bellMove._bellStatus == "unshrinking" || bellMove._bellStatus == "shrinking") return;
 	menuBuyUseEggsText._BuyUsetextStr = "Use Power-Eggs!";
 	menuBuyUseEggsText._BuyUseUpdate = true;
 	
