@@ -26,7 +26,7 @@ public class LevelTests : GameTest
 		Assert.Equal (1, level.banner.alpha);
 		Assert.Equal ("12", level.gold.text);
 		Assert.Equal ("2", level.power.text);
-		Assert.Equal ("0", level.shrink.text);
+		Assert.Equal ("1", level.shrink.text);
 		Assert.Equal ("0-4", level.eggers.text);
 		Assert.Equal ("ZOOM IN", level.zoom.text);
 		level.Rest (level.liftingPad, 1);
@@ -109,14 +109,14 @@ public class LevelTests : GameTest
 		Engine.Frame ();
 		Assert.Equal ("Bought Sonic Blast!", level.banner.text);
 		Assert.Equal ("5", level.gold.text);
-		Assert.Equal ("1", level.blast.text);
+		Assert.Equal ("2", level.blast.text);
 		Assert.Equal (5, PlayerPrefs.GetInt ("GoldEggs"));
 
 		LiftOff (level);
 		level.game.BlastEggClicked ();
 		Assert.True (bellMove._bellBlast && level.halo.activeSelf);
 		Assert.Equal ("Sonic Blast!", menu321GoText._321GotextStr);
-		Assert.Equal (0, PlayerPrefs.GetInt ("BlastEggs"));
+		Assert.Equal (1, PlayerPrefs.GetInt ("BlastEggs"));
 		Engine.Frames (20);
 		Assert.False (bellMove._bellBlast || level.halo.activeSelf);
 		Assert.Equal ("0", level.blastCounter.text);

@@ -33,7 +33,7 @@ public class WorldTests : GameTest
 		Assert.True (bellMove._bellFirstHit);
 		Assert.Equal ("Collect Gold-Eggs to buy more Power-Eggs!", Take (LevelScene.Egg ("eggGolden")));
 		Assert.Equal ("Got 10 Gold!", Take (LevelScene.Egg ("eggGolden")));
-		Assert.Equal (20, main._coinAmount);
+		Assert.Equal (30, main._coinAmount);
 		foreach (var (name, hint, again) in new[] {
 			("eggShrink", "Shrink-Eggs get you through tight spots!", "Got a Shrink-Egg!"),
 			("eggLava", "Heat-Eggs protect your pod from high temperatures!", "Got a Heat Shield Egg!"),
@@ -43,9 +43,9 @@ public class WorldTests : GameTest
 			Assert.Equal (hint, Take (LevelScene.Egg (name)));
 			Assert.Equal (again, Take (LevelScene.Egg (name)));
 		}
-		Assert.Equal (new[] { 2, 2, 2, 2, 2 }, new[] { main._eggShrinkAmount, main._eggLavaAmount, main._eggForceAmount, main._eggBlastAmount, main._eggPowerAmount });
+		Assert.Equal (new[] { 3, 3, 3, 3, 3 }, new[] { main._eggShrinkAmount, main._eggLavaAmount, main._eggForceAmount, main._eggBlastAmount, main._eggPowerAmount });
 		Engine.Frame ();
-		Assert.Equal ("2", level.lava.text);
+		Assert.Equal ("3", level.lava.text);
 
 		var chainLink = Make ("chain", typeof(Renderer), typeof(AudioSource), typeof(chain));
 		var key = LevelScene.Egg ("eggPointsPrefab");

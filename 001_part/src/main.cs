@@ -148,9 +148,8 @@ public class main : MonoBehaviour
             int number = UnityBuiltins.parseInt(str);
             _levelCount = number;
         }
-        // This flips the current mode rather than setting one, so every level load switches
-        // between full screen and windowed.
-        Screen.fullScreen = (!Screen.fullScreen);
+        // Every level runs full screen.
+        Screen.fullScreen = true;
         // Each level starts zoomed out, matching the "ZOOM IN" label set next.
         camerajv._camSize = camerajv._camFullScreenSize;
         _zoomScreen = false;
@@ -168,24 +167,23 @@ public class main : MonoBehaviour
         menu321GoText._321GotextStr = Boo.Lang.Runtime.RuntimeServices.op_Addition("Level ", _levelCount);
         menu321GoText._321Update = true;
         menu321GoText._321Fader = false;
-        // GetInt returns 0 for a missing key, so on a first run these saved values replace the
-        // nonzero field defaults with 0.
-        _coinAmount = PlayerPrefs.GetInt("GoldEggs");
+        // A key not saved yet gives the first-run amount of the field: 10 gold and one of each egg.
+        _coinAmount = PlayerPrefs.GetInt("GoldEggs", 10);
         _coinAmountUpdate = true;
-        _eggLavaAmount = PlayerPrefs.GetInt("LavaEggs");
+        _eggLavaAmount = PlayerPrefs.GetInt("LavaEggs", 1);
         _eggLavaAmountUpdate = true;
-        _eggForceAmount = PlayerPrefs.GetInt("ForceEggs");
+        _eggForceAmount = PlayerPrefs.GetInt("ForceEggs", 1);
         _eggForceAmountUpdate = true;
-        _eggPowerAmount = PlayerPrefs.GetInt("PowerEggs");
+        _eggPowerAmount = PlayerPrefs.GetInt("PowerEggs", 1);
         _eggPowerAmountUpdate = true;
-        _eggShrinkAmount = PlayerPrefs.GetInt("ShrinkEggs");
+        _eggShrinkAmount = PlayerPrefs.GetInt("ShrinkEggs", 1);
         _eggShrinkAmountUpdate = true;
-        _eggBlastAmount = PlayerPrefs.GetInt("BlastEggs");
+        _eggBlastAmount = PlayerPrefs.GetInt("BlastEggs", 1);
         _eggBlastAmountUpdate = true;
     }
     /// <summary>
-    /// Handles the keyboard: Escape or Q quits, Pause or P toggles pause, and Z zooms, but not
-    /// while paused.
+    /// Handles the keyboard: Escape or Q quits, the Menu key (319) or P toggles pause, and Z
+    /// zooms, but not while paused.
     /// </summary>
     public virtual void Update()
     {
